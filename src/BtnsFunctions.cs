@@ -122,8 +122,8 @@ public class BtnsFunctions : MonoBehaviour
     public GameObject target220;
     public Rigidbody rb;
     /// <summary>
-    /// Picks this level's pair of targets from the saved "level" value. Any level without a branch
-    /// here, including 1, keeps target1 and target2 as assigned in the inspector.
+    /// Picks this level's pair of targets from the saved "completeLevel" value. Any level without a
+    /// branch here, including 1, keeps target1 and target2 as assigned in the inspector.
     /// </summary>
     void Start()
     {
@@ -134,104 +134,104 @@ public class BtnsFunctions : MonoBehaviour
         waterbtn.SetActive(false);
         joyestick.SetActive(false);
         finishpoint.SetActive(true);
-        if (PlayerPrefs.GetInt("level") == 2)
+        if (PlayerPrefs.GetInt("completeLevel") == 2)
         {
             target1 = target12;
             target2 = target22;
 
         }
-        if (PlayerPrefs.GetInt("level") == 3)
+        if (PlayerPrefs.GetInt("completeLevel") == 3)
         {
             target1 = target13;
             target2 = target23;
 
         }
        
-         if (PlayerPrefs.GetInt("level") == 4)
+         if (PlayerPrefs.GetInt("completeLevel") == 4)
         {
             target1 = target14;
             target2 = target24;
 
         }       
-         if (PlayerPrefs.GetInt("level") == 5)
+         if (PlayerPrefs.GetInt("completeLevel") == 5)
         {
             target1 = target15;
             target2 = target25;
 
         }
-         if (PlayerPrefs.GetInt("level") == 6)
+         if (PlayerPrefs.GetInt("completeLevel") == 6)
         {
             target1 = target16;
             target2 = target26;
 
         }
        
-        if (PlayerPrefs.GetInt("level") == 7)
+        if (PlayerPrefs.GetInt("completeLevel") == 7)
         {
             target1 = target17;
             target2 = target27;
 
         }
-        if (PlayerPrefs.GetInt("level") == 8)
+        if (PlayerPrefs.GetInt("completeLevel") == 8)
         {
             target1 = target18;
             target2 = target28;
 
         }
        
-         if (PlayerPrefs.GetInt("level") == 9)
+         if (PlayerPrefs.GetInt("completeLevel") == 9)
         {
             target1 = target19;
             target2 = target29;
 
         }
         
-         if (PlayerPrefs.GetInt("level") == 10)
+         if (PlayerPrefs.GetInt("completeLevel") == 10)
         {
             target1 = target110;
             target2 = target210;
 
         }        
-         if (PlayerPrefs.GetInt("level") == 11)
+         if (PlayerPrefs.GetInt("completeLevel") == 11)
         {
             target1 = target111;
             target2 = target211;
 
         }        
-         if (PlayerPrefs.GetInt("level") == 12)
+         if (PlayerPrefs.GetInt("completeLevel") == 12)
         {
             target1 = target112;
             target2 = target212;
 
         }        
-         if (PlayerPrefs.GetInt("level") == 13)
+         if (PlayerPrefs.GetInt("completeLevel") == 13)
         {
             target1 = target113;
             target2 = target213;
 
         }
         
-         if (PlayerPrefs.GetInt("level") == 14)
+         if (PlayerPrefs.GetInt("completeLevel") == 14)
         {
             target1 = target114;
             target2 = target214;
 
         }
         
-         if (PlayerPrefs.GetInt("level") == 15)
+         if (PlayerPrefs.GetInt("completeLevel") == 15)
         {
             target1 = target115;
             target2 = target215;
 
         }
        
-         if (PlayerPrefs.GetInt("level") == 16)
+         if (PlayerPrefs.GetInt("completeLevel") == 16)
         {
             target1 = target115;
             target2 = target214;
 
         }        
-         if (PlayerPrefs.GetInt("level") == 17)
+         if (PlayerPrefs.GetInt("completeLevel") == 17)
         {
             target1 = target114;
             target2 = target213;
