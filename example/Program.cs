@@ -127,8 +127,9 @@ public class Program {
 				Find (w[1]).SendMessage ("OnCollisionEnter", collision);
 			} else if (w[0] == "spray") {
 				GameObject go = Find (w[1]);
+				GameObject other = Other (w[2]);
 				for (int i = int.Parse (w[3]); i > 0; i--) {
-					go.SendMessage ("OnParticleCollision", Other (w[2]));
+					go.SendMessage ("OnParticleCollision", other);
 				}
 			} else if (w[0] == "show") {
 				Show ();

@@ -74,7 +74,6 @@ public class GameObject : Object {
 	public Component AddComponent (System.Type type) {
 		Component c = (Component)System.Activator.CreateInstance (type);
 		c.gameObject = this;
-		c.name = name;
 		components.Add (c);
 		return c;
 	}
