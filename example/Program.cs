@@ -228,17 +228,21 @@ public class Program {
 			if (a.x != 0 || a.y != 0 || a.z != 0) {
 				seen += ", angles " + a.x + " " + a.y + " " + a.z;
 			}
-			if (go.GetComponent<Text> () != null) {
-				seen += ", text \"" + go.GetComponent<Text> ().text + "\"";
+			Text text = go.GetComponent<Text> ();
+			Image image = go.GetComponent<Image> ();
+			ParticleSystem particles = go.GetComponent<ParticleSystem> ();
+			Rigidbody body = go.GetComponent<Rigidbody> ();
+			if (text != null) {
+				seen += ", text \"" + text.text + "\"";
 			}
-			if (go.GetComponent<Image> () != null) {
-				seen += ", fill " + go.GetComponent<Image> ().fillAmount;
+			if (image != null) {
+				seen += ", fill " + image.fillAmount;
 			}
-			if (go.GetComponent<ParticleSystem> () != null) {
-				seen += ", start size " + go.GetComponent<ParticleSystem> ().startSize;
+			if (particles != null) {
+				seen += ", start size " + particles.startSize;
 			}
-			if (go.GetComponent<Rigidbody> () != null && go.GetComponent<Rigidbody> ().constraints != RigidbodyConstraints.None) {
-				seen += ", frozen " + go.GetComponent<Rigidbody> ().constraints;
+			if (body != null && body.constraints != RigidbodyConstraints.None) {
+				seen += ", frozen " + body.constraints;
 			}
 			foreach (Behaviour b in go.GetComponents<Behaviour> ()) {
 				if (!b.enabled) {
