@@ -495,8 +495,8 @@ public class BtnsFunctions : MonoBehaviour
 
             }
         }
-        // Each step spent inside a water trigger schedules another game-over call.
-        if (col.gameObject.tag == "water")
+        // Staying inside a water trigger schedules one game-over call.
+        if (col.gameObject.tag == "water" && !IsInvoking("gmeover"))
         {
             Invoke("gmeover", 1f);
         }

@@ -96,15 +96,15 @@ public class Timer : MonoBehaviour
         {
 
 
-            // Update still runs under timeScale 0, so only pause.isPause halts this countdown.
-            myTimer -= Time.fixedDeltaTime;
+            // Scaled seconds, so the countdown also halts while the time scale is 0.
+            myTimer -= Time.deltaTime;
             // The cast truncates toward zero: 99.7 shows " 99", and -0.4 still shows " 0".
             mytime.text = " " + (int)myTimer;
 
-            if (myTimer <= 0)
+            if (myTimer <= 0 && !IsInvoking("gmover"))
             {
 
-                // Fires 0.2 s of scaled time after reaching zero.
+                // Fires 0.2 s of scaled time after reaching zero, once.
                 Invoke("gmover", 0.2f);
             }
 

@@ -353,10 +353,9 @@ public class mainmenu : MonoBehaviour {
 					quitdialog.SetActive (false);
 					isQuit = false;
 					strtbtn.gameObject.SetActive (true);
-					soundOn.gameObject.SetActive (true);
-					// Both sound icons become active here, and the no method does the same,
-					// whatever the saved setting.
-					soundOff.gameObject.SetActive (true);
+					// The sound icons follow the saved setting, as in Start.
+					soundOn.gameObject.SetActive (PlayerPrefs.GetString ("isVolume") != "off");
+					soundOff.gameObject.SetActive (PlayerPrefs.GetString ("isVolume") == "off");
 					morebtn.gameObject.SetActive (true);
 					helpbtn.gameObject.SetActive (true);
 				}
@@ -702,11 +701,11 @@ public class mainmenu : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shows the quit dialog without setting isQuit, so the next Escape press sets it to true and
-	/// shows the dialog again instead of closing it.
+	/// Shows the quit dialog and sets isQuit, so the next Escape press closes it.
 	/// </summary>
 	public void exit(){
 		
+		isQuit = true;
 		quitdialog.SetActive (true);
 		strtbtn.gameObject.SetActive (false);
 		soundOn.gameObject.SetActive(false);
@@ -717,7 +716,7 @@ public class mainmenu : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike exit, this sets the flag so Escape closes the dialog, but it leaves the other menu
+	/// Like exit, this sets the flag so Escape closes the dialog, but it leaves the other menu
 	/// buttons visible.
 	/// </summary>
 	public void showquit() {
@@ -740,8 +739,8 @@ public class mainmenu : MonoBehaviour {
 		quitdialog.SetActive (false);
 		isQuit = false;
 		strtbtn.gameObject.SetActive (true);
-		soundOn.gameObject.SetActive (true);
-		soundOff.gameObject.SetActive (true);
+		soundOn.gameObject.SetActive (PlayerPrefs.GetString ("isVolume") != "off");
+		soundOff.gameObject.SetActive (PlayerPrefs.GetString ("isVolume") == "off");
 		morebtn.gameObject.SetActive (true);
 		helpbtn.gameObject.SetActive (true);
 	}

@@ -29,7 +29,7 @@ public class rotatee : MonoBehaviour {
 		}
 		if (b)
 		{
-				gameObject.transform.Rotate(Vector3.down * 15 * Time.deltaTime);
+				yRotation -= 15 * Time.deltaTime;
 		}
 	
 		if(Input.GetKey(KeyCode.DownArrow))

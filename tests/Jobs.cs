@@ -55,7 +55,7 @@ public class Jobs : Play {
 	void QuitDialog (bool shown) {
 		Assert.Equal (shown, Shown ("quitdialog"));
 		foreach (string button in menuButtons) {
-			Assert.Equal (!shown, Shown (button));
+			Assert.Equal (!shown && button != "soundOff", Shown (button));
 		}
 	}
 
@@ -245,7 +245,12 @@ public class Jobs : Play {
 			Level (n);
 			Assert.Equal (" " + (limits[n - 1] - 1), Get<Text> ("mytime").text);
 		}
-		Do ("run 59.9");
+		// A slower device: ten frames of 0.1 s take a second off.
+		for (int i = 0; i < 10; i++) {
+			Engine.Frame (0.1f);
+		}
+		Assert.Equal (" 58", Get<Text> ("mytime").text);
+		Do ("run 58.9");
 		Assert.Equal (" 0", Get<Text> ("mytime").text);
 		Assert.False (Shown ("gameoverdialog"));
 		Said ();
@@ -387,14 +392,14 @@ public class Jobs : Play {
 		Assert.Equal (-77.5f, Angles ("nozzle").x, 3);
 		Assert.Equal (-125f, Angles ("nozzle").y, 3);
 		Assert.Equal (95f, Angles ("nozzle").z);
-		Do ("joystick Joystick0 0 0", "hold DownArrow", "run 0.02");
-		Assert.Equal (-125.3f, Angles ("nozzle").y, 3);
-		Do ("release DownArrow", "run 0.02");
-		Assert.Equal (-125f, Angles ("nozzle").y, 3);
-		Do ("enter nozzle smoke", "run 0.02");
-		Assert.Equal (-125.3f, Angles ("nozzle").y, 3);
-		Do ("exit nozzle", "run 0.02");
-		Assert.Equal (-125f, Angles ("nozzle").y, 3);
+		Do ("joystick Joystick0 0 0", "hold DownArrow", "run 1");
+		Assert.Equal (-139.7f, Angles ("nozzle").y, 3);
+		Do ("release DownArrow", "run 1");
+		Assert.Equal (-140.3f, Angles ("nozzle").y, 3);
+		Do ("enter nozzle smoke", "run 1");
+		Assert.Equal (-155f, Angles ("nozzle").y, 3);
+		Do ("exit nozzle", "run 1");
+		Assert.Equal (-155.3f, Angles ("nozzle").y, 3);
 	}
 
 	[Fact]

@@ -93,6 +93,10 @@ public static class Engine {
 		delayed.Add (d);
 	}
 
+	internal static bool Waiting (MonoBehaviour target, string method) {
+		return delayed.Exists (d => d.target == target && d.method == method);
+	}
+
 	static List<MonoBehaviour> Running () {
 		List<MonoBehaviour> list = new List<MonoBehaviour> ();
 		foreach (GameObject go in scene.ToArray ()) {

@@ -126,6 +126,13 @@ public class MonoBehaviour : Behaviour {
 		Engine.Later (this, methodName, time);
 	}
 
+	/// <summary>
+	/// Whether a call of the named method is still waiting.
+	/// </summary>
+	public bool IsInvoking (string methodName) {
+		return Engine.Waiting (this, methodName);
+	}
+
 	public static void print (object message) {
 		System.Console.WriteLine (message);
 	}
