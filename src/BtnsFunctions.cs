@@ -428,9 +428,9 @@ public class BtnsFunctions : MonoBehaviour
     /// <summary>
     /// Reaching a target tag clears the whole first or second group at once.
     /// </summary>
-    private void OnTriggerEnter(Collider colll)
+    private void OnTriggerEnter(Collider col)
     {
-        if(colll.gameObject.tag== "target1")
+        if(col.gameObject.tag== "target1")
         {
             // Removes every level's variant along with target1, so the active level's target is
             // gone whatever the level is.
@@ -451,7 +451,7 @@ public class BtnsFunctions : MonoBehaviour
             Destroy(target115);
         }
        
-        if (colll.gameObject.tag == "target2")
+        if (col.gameObject.tag == "target2")
         {
             Destroy(target2);
             Destroy(target22);
