@@ -123,7 +123,6 @@ public static class Engine {
 public static class Time {
 	public static float timeScale = 1f;
 	public static float deltaTime;
-	public static float fixedDeltaTime = 0.02f;
 }
 
 public enum KeyCode {

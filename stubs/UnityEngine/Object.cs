@@ -139,13 +139,9 @@ public class MonoBehaviour : Behaviour {
 }
 
 /// <summary>
-/// Orientation of an object; Rotate adds to the angles, with no quaternions.
+/// Orientation of an object, as angles with no quaternions.
 /// </summary>
 public class Transform : Component {
 	public Vector3 eulerAngles;
-
-	public void Rotate (Vector3 eulers) {
-		eulerAngles = eulerAngles + eulers;
-	}
 }
 }

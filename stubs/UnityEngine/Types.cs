@@ -16,18 +16,6 @@ public struct Vector3 {
 		this.y = y;
 		this.z = z;
 	}
-
-	public static Vector3 down {
-		get { return new Vector3 (0f, -1f, 0f); }
-	}
-
-	public static Vector3 operator * (Vector3 a, float d) {
-		return new Vector3 (a.x * d, a.y * d, a.z * d);
-	}
-
-	public static Vector3 operator + (Vector3 a, Vector3 b) {
-		return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
-	}
 }
 
 /// <summary>
