@@ -3,13 +3,13 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/jobs.md, played through the example's scenes and commands.
+/// One test a job of the game, played through the example's scenes and commands.
 /// </summary>
 public class Jobs : Play {
 	static readonly int[] limits = { 100, 130, 110, 100, 100, 170, 120, 140, 140, 70, 100, 80, 140, 80, 70, 65, 60 };
 
 	[Fact]
-	public void M1_MenuStart () {
+	public void MenuStart () {
 		PlayerPrefs.SetString ("isVolume", "off");
 		Do ("click play", "run 0.02", "click showPasuepanel", "click manuButton");
 		Said ();
@@ -31,7 +31,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M2_SoundButtons () {
+	public void SoundButtons () {
 		Do ("click soundOnButtonMethod");
 		Assert.Equal ("off", PlayerPrefs.GetString ("isVolume"));
 		Assert.Equal (0f, AudioListener.volume);
@@ -52,7 +52,7 @@ public class Jobs : Play {
 
 	static readonly string[] menuButtons = { "strtbtn", "soundOn", "soundOff", "morebtn", "helpbtn" };
 
-	void QuitDialog (bool shown) {
+	void QuitDialogShown (bool shown) {
 		Assert.Equal (shown, Shown ("quitdialog"));
 		foreach (string button in menuButtons) {
 			Assert.Equal (!shown && button != "soundOff", Shown (button));
@@ -60,15 +60,15 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M3_QuitDialog () {
+	public void QuitDialog () {
 		Do ("key Escape");
-		QuitDialog (true);
+		QuitDialogShown (true);
 		Do ("key Escape");
-		QuitDialog (false);
+		QuitDialogShown (false);
 		Do ("click exit");
-		QuitDialog (true);
+		QuitDialogShown (true);
 		Do ("click no");
-		QuitDialog (false);
+		QuitDialogShown (false);
 		Do ("click showquit");
 		Assert.True (Shown ("quitdialog"));
 		Assert.False (Engine.quit);
@@ -77,7 +77,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M4_Help () {
+	public void Help () {
 		Do ("click showhelp");
 		Assert.True (Shown ("helpdialog"));
 		Said ();
@@ -92,7 +92,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M5_LevelSelection () {
+	public void LevelSelection () {
 		Do ("click start");
 		Assert.True (Shown ("levelselection"));
 		Said ();
@@ -109,7 +109,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M6_PlayALevel () {
+	public void PlayALevel () {
 		for (int n = 0; n <= 17; n++) {
 			Program.Begin ();
 			GameObject loading = Find ("loading");
@@ -127,13 +127,13 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void M7_MoreGames () {
+	public void MoreGames () {
 		Do ("click moregames");
 		Assert.Contains ("open https://play.google.com/store/apps/developer?id=Example+Developer", Said ());
 	}
 
 	[Fact]
-	public void M8_NextLevelFromTheMenu () {
+	public void NextLevelFromTheMenu () {
 		for (int n = 0; n <= 16; n++) {
 			Program.Begin ();
 			GameObject loading = Find ("loading");
@@ -148,7 +148,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L1_LevelStart () {
+	public void LevelStart () {
 		Do ("click nextlevel");
 		Said ();
 		Do ("run 0.02");
@@ -166,7 +166,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L2_Pause () {
+	public void Pause () {
 		Level (1);
 		Do ("key Escape");
 		Assert.Equal (0f, Time.timeScale);
@@ -192,7 +192,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L3_Restart () {
+	public void Restart () {
 		Level (3);
 		Do ("click showPasuepanel");
 		Said ();
@@ -205,7 +205,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L4_BackToMenu () {
+	public void BackToMenu () {
 		Level (1);
 		Do ("click showPasuepanel", "click manuButton");
 		Assert.False (AudioListener.pause);
@@ -213,7 +213,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L5_NextLevel () {
+	public void NextLevel () {
 		Do ("click soundOnButtonMethod");
 		for (int n = 2; n <= 16; n++) {
 			Level (n);
@@ -232,7 +232,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L6_SirenSound () {
+	public void SirenSound () {
 		Level (1);
 		Said ();
 		Do ("click sirefun");
@@ -240,7 +240,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L7_Countdown () {
+	public void Countdown () {
 		for (int n = 1; n <= 17; n++) {
 			Level (n);
 			Assert.Equal (" " + (limits[n - 1] - 1), Get<Text> ("mytime").text);
@@ -262,7 +262,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L8_TruckStart () {
+	public void TruckStart () {
 		Level (2);
 		BtnsFunctions truck = Get<BtnsFunctions> ("truck");
 		Assert.Same (Find ("target12"), truck.target1);
@@ -273,7 +273,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L9_Settings () {
+	public void Settings () {
 		Level (1);
 		Do ("click Settings");
 		Assert.True (Shown ("controls"));
@@ -282,7 +282,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L10_FinishZone () {
+	public void FinishZone () {
 		Level (1);
 		Do ("enter truck FinishLine", "run 1");
 		Assert.True (Shown ("progress"));
@@ -298,7 +298,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L11_OnFoot () {
+	public void OnFoot () {
 		for (int n = 1; n <= 17; n++) {
 			Level (n);
 			Do ("click showPasuepanel", "click instructionok");
@@ -320,7 +320,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L12_Hazards () {
+	public void Hazards () {
 		string[] hazards = { "hit truck enemy", "hit truck water", "hit truck civilian", "enter truck water" };
 		float[] delays = { 1f, 0.5f, 0.5f, 1f };
 		for (int i = 0; i < hazards.Length; i++) {
@@ -336,7 +336,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L13_Targets () {
+	public void Targets () {
 		Level (1);
 		Do ("enter truck target1");
 		for (int k = 1; k <= 15; k++) {
@@ -351,7 +351,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L14_WaterOnAndOff () {
+	public void WaterOnAndOff () {
 		for (int n = 0; n <= 21; n++) {
 			Program.Begin ();
 			PlayerPrefs.SetInt ("completeLevel", n);
@@ -364,7 +364,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L15_PutOutTheFire () {
+	public void PutOutTheFire () {
 		Level (1);
 		Do ("spray water wall 10", "spray water fire 300", "run 0.02");
 		Assert.Equal (2.6f, Get<ParticleSystem> ("fire1").startSize, 3);
@@ -380,14 +380,14 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L16_CameraAim () {
+	public void CameraAim () {
 		Do ("click play", "joystick Joystick0 1 0.5", "run 0.1");
 		Assert.Equal (17.5f, Angles ("camera").x, 3);
 		Assert.Equal (405f, Angles ("camera").y, 3);
 	}
 
 	[Fact]
-	public void L17_NozzleAimAndSpin () {
+	public void NozzleAimAndSpin () {
 		Do ("click play", "joystick Joystick0 1 0.5", "run 0.1");
 		Assert.Equal (-77.5f, Angles ("nozzle").x, 3);
 		Assert.Equal (-125f, Angles ("nozzle").y, 3);
@@ -403,7 +403,7 @@ public class Jobs : Play {
 	}
 
 	[Fact]
-	public void L18_SirenLights () {
+	public void SirenLights () {
 		Do ("click play", "run 1");
 		Assert.Equal (100f, Angles ("blueLigth").y, 1);
 		Assert.Equal (80f, Angles ("redLigth").y, 1);
